@@ -216,6 +216,8 @@ namespace LANNOTRA
                     else lbDIAlmStatus[ch].BackColor = offColor;
                     if (shortAlm[ch] == 1) lbShortAlmStatus[ch].BackColor = onColor;
                     else lbShortAlmStatus[ch].BackColor = offColor;
+                    if (diAlm[ch] == 0) lbDIAlmStatus[ch].Text = "";
+                    if (shortAlm[ch] == 0) lbShortAlmStatus[ch].Text = "";
                     if (mode == 0)
                     {
                         ckDIAlarm[ch].Enabled = false;
@@ -229,8 +231,6 @@ namespace LANNOTRA
                         if (mode == 2 && shortAlm[ch] == 1) lbShortAlmStatus[ch].Text = "Latched";
                         if (mode == 1 && diAlm[ch] == 1) lbDIAlmStatus[ch].Text = "Momentary";
                         if (mode == 1 && shortAlm[ch] == 1) lbShortAlmStatus[ch].Text = "Momentary";
-                        if (diAlm[ch] == 0) lbDIAlmStatus[ch].Text = "";
-                        if (shortAlm[ch] == 0) lbShortAlmStatus[ch].Text = "";
                         if (mode == 2) btnClearLatch.Enabled = true;
                         else btnClearLatch.Enabled = false;
                     }
