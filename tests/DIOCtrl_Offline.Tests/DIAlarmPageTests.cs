@@ -153,7 +153,7 @@ namespace LANNOTRA.Tests
         {
             Open("SETMODE 77");
             CmdDebug cmdDebug = new CmdDebug("SetDIAlarmMode");
-            Assert.NotEqual(0, DIOProtocol.SetDIAlarmMode(io, ref cmdDebug, (byte)1));
+            Assert.NotEqual(0, DIOProtocol.SetDIAlarmMode(io, ref cmdDebug, 1));
             Assert.StartsWith("ERR", cmdDebug.received);
             Assert.StartsWith("OK 77 ", module.Answer("STATUS"));
         }

@@ -116,13 +116,13 @@ namespace LANNOTRA
                 switch (cboAlarm.SelectedIndex)
                 {
                     case 0:	// "Disable"
-                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, (byte)0);
+                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, 0);
                         break;
                     case 1:	// "Momentary"
-                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, (byte)77);
+                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, 77);
                         break;
                     case 2:	// "Latched"
-                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, (byte)76);
+                        status = DIOProtocol.SetDIAlarmMode(gIO, ref cmdDebug, 76);
                         break;
                 }
                 alarmModeUpdate = false;
