@@ -256,9 +256,7 @@ namespace LANNOTRA
                 if (ckDIAlarm[ch].Checked) onOff[ch] = 1;
                 else onOff[ch] = 0;
 
-                short temp = 0;
-                temp = (short)Utility.BitToLong(onOff, gIO.module.diCh);
-                status = DIOProtocol.SetDIChAlarmConig(gIO, ref cmdDebug, temp);
+                status = DIOProtocol.SetDIChAlarmConig(gIO, ref cmdDebug, (short)Utility.BitToLong(onOff, gIO.module.diCh));
                 if (status == 0) this.GetDIChAlarmConfig();
             }
         }
@@ -278,9 +276,7 @@ namespace LANNOTRA
                 if (ckShortAlarm[ch].Checked) onOff[ch] = 1;
                 else onOff[ch] = 0;
 
-                short temp = 0;
-                temp = (short)Utility.BitToLong(onOff, gIO.module.diCh);
-                status = DIOProtocol.SetDIChShortCircuitAlarmConig(gIO, ref cmdDebug, temp);
+                status = DIOProtocol.SetDIChShortCircuitAlarmConig(gIO, ref cmdDebug, (short)Utility.BitToLong(onOff, gIO.module.diCh));
                 if (status == 0) this.GetShortAlarmConfig();
             }
         }
