@@ -29,7 +29,7 @@ namespace LANNOTRA
         private System.Windows.Forms.Label DIAlarm2;
         private System.Windows.Forms.Label ShortAlarm2;
         private System.Windows.Forms.Label ShortAlarm1;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lbShortAlarmStatus;
         private System.Windows.Forms.Label ShortAlarm0;
         private System.Windows.Forms.CheckBox ckDIAlm0;
         private CIO gIO;
@@ -337,7 +337,7 @@ namespace LANNOTRA
             this.DIAlarm2 = new System.Windows.Forms.Label();
             this.ShortAlarm2 = new System.Windows.Forms.Label();
             this.ShortAlarm1 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lbShortAlarmStatus = new System.Windows.Forms.Label();
             this.ShortAlarm0 = new System.Windows.Forms.Label();
             this.ckDIAlm0 = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -476,12 +476,12 @@ namespace LANNOTRA
             this.ShortAlarm1.Name = "ShortAlarm1";
             this.ShortAlarm1.Size = new System.Drawing.Size(57, 19);
             // 
-            // label3
+            // lbShortAlarmStatus
             // 
-            this.label3.Location = new System.Drawing.Point(11, 164);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(127, 22);
-            this.label3.Text = "Alarm Status";
+            this.lbShortAlarmStatus.Location = new System.Drawing.Point(11, 164);
+            this.lbShortAlarmStatus.Name = "lbShortAlarmStatus";
+            this.lbShortAlarmStatus.Size = new System.Drawing.Size(127, 22);
+            this.lbShortAlarmStatus.Text = "Alarm Status";
             // 
             // ShortAlarm0
             // 
@@ -508,7 +508,7 @@ namespace LANNOTRA
             this.Controls.Add(this.ckDIAlm0);
             this.Controls.Add(this.ShortAlarm2);
             this.Controls.Add(this.ShortAlarm1);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lbShortAlarmStatus);
             this.Controls.Add(this.ShortAlarm0);
             this.Controls.Add(this.DIAlarm2);
             this.Controls.Add(this.DIAlarm1);
