@@ -93,7 +93,7 @@ namespace LANNOTRA
             if (gIO.module.autoConfig && !OffLineFlag && !gIO.isOffline)
             {
                 cboAlarm.Enabled = false;
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < gIO.module.diCh; i++)
                 {
                     ckDIAlarm[i].Enabled = false;
                     ckShortAlarm[i].Enabled = false;
